@@ -17,6 +17,8 @@ namespace Jeopardy
             InitializeComponent();
             pInt = 0;
             this.gw = gw;
+            for (int i = 0; i < gw.players.Count; i++)
+                comboBox1.Items.Add(i);
         }
 
         /// <summary>
