@@ -155,8 +155,8 @@ namespace Jeopardy
                 iw.MouseDoubleClick += new MouseButtonEventHandler(iw_MouseDoubleClick);
                 iw.Width = DW.ActualWidth;
                 iw.Height = DW.ActualHeight;
-                iw.SetValue(Canvas.LeftProperty, p.X + iw.Width / 2);
-                iw.SetValue(Canvas.TopProperty, p.Y + iw.Height / 2);
+                iw.SetValue(Canvas.LeftProperty, p.X);
+                iw.SetValue(Canvas.TopProperty, p.Y);
                 iw.ClueText = DW.ClueText;
                 iw.AnswerText = DW.AnswerText;
 
@@ -188,8 +188,8 @@ namespace Jeopardy
             cw.MouseDoubleClick += new MouseButtonEventHandler(cw_MouseDoubleClick);
             cw.Width = dw.ActualWidth;
             cw.Height = dw.ActualHeight;
-            cw.SetValue(Canvas.LeftProperty, p.X + cw.Width / 2);
-            cw.SetValue(Canvas.TopProperty, p.Y + cw.Height / 2);
+            cw.SetValue(Canvas.LeftProperty, p.X);
+            cw.SetValue(Canvas.TopProperty, p.Y);
             cw.ClueText = clueText;
             cw.AnswerText = answerText;
 
