@@ -140,9 +140,10 @@ namespace Jeopardy
             current_dw = DW;
 
             // The value is expected to look like "$400". Dropping the first character leaves
-            // "400", which parses to 400. If the rest does not parse, TryParse sets pointsAtRisk
-            // to 0.
+            // "400", which parses to 400. An empty value (a played or blank tile) is kept as is.
+            // If the rest does not parse, TryParse sets pointsAtRisk to 0.
             string pAtRt = DW.Value.Text;
+            if (!String.IsNullOrEmpty(pAtRt))
                 pAtRt = pAtRt.Substring(1);
             Int32.TryParse(pAtRt, out pointsAtRisk);
 
