@@ -60,9 +60,9 @@ namespace Jeopardy
             if (!File.Exists(file))
                 return;
 
-            StreamReader sw = new StreamReader(@file);
-            Category[] data = (Category[])xs.Deserialize(XmlReader.Create(sw, new XmlReaderSettings { DtdProcessing = DtdProcessing.Prohibit }));
-            sw.Close();
+            Category[] data;
+            using (StreamReader sw = new StreamReader(@file))
+                data = (Category[])xs.Deserialize(XmlReader.Create(sw, new XmlReaderSettings { DtdProcessing = DtdProcessing.Prohibit }));
            
             for (int column = 0; column < 6; column++)
             {
@@ -118,9 +118,9 @@ namespace Jeopardy
             if (!File.Exists(file))
                 return;
 
-            StreamReader sw = new StreamReader(@file);
-            Category data = (Category)xs.Deserialize(XmlReader.Create(sw, new XmlReaderSettings { DtdProcessing = DtdProcessing.Prohibit }));
-            sw.Close();
+            Category data;
+            using (StreamReader sw = new StreamReader(@file))
+                data = (Category)xs.Deserialize(XmlReader.Create(sw, new XmlReaderSettings { DtdProcessing = DtdProcessing.Prohibit }));
 
             _boxes[0, 0].Text = data.Text;
             _boxes[0, 1].Text = data.Clues[0].Text;

@@ -401,9 +401,9 @@ namespace Jeopardy
             if (!File.Exists(file))
                 return;
 
-            Stream s = File.OpenRead(file);
-            Category[] data = (Category[])xs.Deserialize(XmlReader.Create(s, new XmlReaderSettings { DtdProcessing = DtdProcessing.Prohibit }));
-            s.Close();
+            Category[] data;
+            using (Stream s = File.OpenRead(file))
+                data = (Category[])xs.Deserialize(XmlReader.Create(s, new XmlReaderSettings { DtdProcessing = DtdProcessing.Prohibit }));
 
             SoundPlayer SP = new SoundPlayer("Sounds\\fill.wav");
             SP.Play();
@@ -438,9 +438,9 @@ namespace Jeopardy
             if (!File.Exists(file))
                 return null;
 
-            Stream s = File.OpenRead(file);
-            Category data = (Category)xs.Deserialize(XmlReader.Create(s, new XmlReaderSettings { DtdProcessing = DtdProcessing.Prohibit }));
-            s.Close();
+            Category data;
+            using (Stream s = File.OpenRead(file))
+                data = (Category)xs.Deserialize(XmlReader.Create(s, new XmlReaderSettings { DtdProcessing = DtdProcessing.Prohibit }));
 
             return data;
         }
