@@ -451,7 +451,7 @@ namespace Jeopardy
         {
 
             // Allow the window to be dragged around by left mouse button.
-            if (e.ClickCount == 1)
+            if (e.ClickCount == 1 && e.ChangedButton == MouseButton.Left)
                 DragMove();
         }
         #endregion
