@@ -37,9 +37,6 @@ namespace Jeopardy
                     EditorBox txtBlk = new EditorBox();
                     txtBlk.SetValue(Grid.RowProperty, row);
                     txtBlk.SetValue(Grid.ColumnProperty, column);
-                    EditorBox txtBlk1 = new EditorBox();
-                    txtBlk1.SetValue(Grid.RowProperty, row);
-                    txtBlk1.SetValue(Grid.ColumnProperty, column);
 
                     EditorGrid.Children.Add(txtBlk);
                     _boxes[column, row] = txtBlk;

@@ -273,7 +273,7 @@ namespace Jeopardy
             // Every key press takes down the final-round window and unhooks its handler first.
             // Pressing F11 again then re-adds it with exactly one handler attached.
             finalWindow.MouseDoubleClick -= fj_MouseDoubleClick;
-            GameCanvas.Children.Remove((UIElement)finalWindow);
+            GameCanvas.Children.Remove(finalWindow);
             switch (e.Key)
             {
                 case Key.Tab:
@@ -342,7 +342,7 @@ namespace Jeopardy
                         answerWindow.AnswerText = null;
                         failedPlayers.Clear();
 
-                        GameCanvas.Children.Remove((UIElement)current_dw);
+                        GameCanvas.Children.Remove(current_dw);
                     }
                     break;
                 // Return marks a wrong answer: it subtracts the points and locks this player out.
@@ -356,8 +356,6 @@ namespace Jeopardy
 
                         update_scores();
 
-                        int count = GameCanvas.Children.Count;
-                        
                         GameCanvas.Children.Remove(GameCanvas.Children[playwerWindowIdx]);
                         failedPlayers.Add(players[AnsweringPlayer]);
                         AnsweringPlayer = -1;
@@ -424,7 +422,7 @@ namespace Jeopardy
                     };
             foreach (var v in players)
             {
-                this.players.Add(new Player(v.name.ToString()));
+                this.players.Add(new Player(v.name));
             }
         }
 
