@@ -34,12 +34,12 @@ namespace Jeopardy
             {
                 for (int row = 0; row < 6; row++)
                 {
-                    EditorBox txtBlk = new EditorBox();
-                    txtBlk.SetValue(Grid.RowProperty, row);
-                    txtBlk.SetValue(Grid.ColumnProperty, column);
+                    EditorBox box = new EditorBox();
+                    box.SetValue(Grid.RowProperty, row);
+                    box.SetValue(Grid.ColumnProperty, column);
 
-                    EditorGrid.Children.Add(txtBlk);
-                    _boxes[column, row] = txtBlk;
+                    EditorGrid.Children.Add(box);
+                    _boxes[column, row] = box;
                 }
             }
         }
@@ -58,8 +58,8 @@ namespace Jeopardy
                 return;
 
             Category[] data;
-            using (StreamReader sw = new StreamReader(@file))
-                data = (Category[])xs.Deserialize(XmlReader.Create(sw, new XmlReaderSettings { DtdProcessing = DtdProcessing.Prohibit }));
+            using (StreamReader sr = new StreamReader(@file))
+                data = (Category[])xs.Deserialize(XmlReader.Create(sr, new XmlReaderSettings { DtdProcessing = DtdProcessing.Prohibit }));
            
             for (int column = 0; column < 6; column++)
             {
@@ -116,8 +116,8 @@ namespace Jeopardy
                 return;
 
             Category data;
-            using (StreamReader sw = new StreamReader(@file))
-                data = (Category)xs.Deserialize(XmlReader.Create(sw, new XmlReaderSettings { DtdProcessing = DtdProcessing.Prohibit }));
+            using (StreamReader sr = new StreamReader(@file))
+                data = (Category)xs.Deserialize(XmlReader.Create(sr, new XmlReaderSettings { DtdProcessing = DtdProcessing.Prohibit }));
 
             _boxes[0, 0].Text = data.Text;
             _boxes[0, 1].Text = data.Clues[0].Text;

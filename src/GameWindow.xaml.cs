@@ -24,7 +24,7 @@ namespace Jeopardy
         public List<Player> players = new List<Player>();
         public int pointsAtRisk;
         public int AnsweringPlayer;
-        public int playwerWindowIdx;
+        public int playerWindowIdx;
         public int clueWindowIdx;
         public List<Player> failedPlayers = new List<Player>();
         public ClueWindow current_cw;
@@ -335,7 +335,7 @@ namespace Jeopardy
 
                         update_scores();
                         
-                        GameCanvas.Children.Remove(GameCanvas.Children[playwerWindowIdx]);
+                        GameCanvas.Children.Remove(GameCanvas.Children[playerWindowIdx]);
 
                         GameCanvas.Children.Remove(GameCanvas.Children[clueWindowIdx]);
                         AnsweringPlayer = -1;
@@ -356,7 +356,7 @@ namespace Jeopardy
 
                         update_scores();
 
-                        GameCanvas.Children.Remove(GameCanvas.Children[playwerWindowIdx]);
+                        GameCanvas.Children.Remove(GameCanvas.Children[playerWindowIdx]);
                         failedPlayers.Add(players[AnsweringPlayer]);
                         AnsweringPlayer = -1;
 
@@ -381,7 +381,7 @@ namespace Jeopardy
             pw.PlayerName = p.Name;
             pw.PlayerScore = "$" + p.Score.ToString();
             GameCanvas.Children.Add(pw);
-            playwerWindowIdx = GameCanvas.Children.Count - 1;
+            playerWindowIdx = GameCanvas.Children.Count - 1;
             pw.MouseDoubleClick += new MouseButtonEventHandler(PlayerWindowDoubleClick);
         }
         #endregion
